@@ -312,7 +312,7 @@ namespace 休憩タイマー
             switch (Data.RestMode)
             {
                 case 0: WorkTimeStart(); break;
-                case 1: RestTimerStart(Data.RestTimerInit); break;
+                case 1: Data.RestStartTime = DateTime.Now; RestTimerStart(Data.RestTimerInit); break;
                 case 2: WorkTimeStart(); break;
             }
         }
@@ -394,6 +394,9 @@ namespace 休憩タイマー
 
         private void CMainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
+            //読み込みが終わっていない (2重起動で閉じる) 時は、起動中の設定を上書きしない
+            if (Init == false) return;
+
             if (WindowState == FormWindowState.Normal) 
             {
                 //画面の位置を登録

@@ -43,6 +43,10 @@ namespace 休憩タイマー
         [DllImport("dwmapi.dll")]
         public static extern int DwmSetIconicThumbnail(IntPtr hwnd, IntPtr hbitmap, int flags);
 
+        //GetHbitmapで作ったビットマップの解放
+        [DllImport("gdi32.dll")]
+        public static extern bool DeleteObject(IntPtr hObject);
+
         //アイコン変更のビットマップ
         private const int DWMWA_HAS_ICONIC_BITMAP = 10;
 
@@ -120,7 +124,10 @@ namespace 休憩タイマー
                 }
 
                 // DWM にサムネイルをセット
-                DwmSetIconicThumbnail(Handle, bmp.GetHbitmap(), 0);
+                IntPtr hbitmap = bmp.GetHbitmap();
+                DwmSetIconicThumbnail(Handle, hbitmap, 0);
+                // DWM は渡したビットマップを写し取るので、ここで解放する
+                DeleteObject(hbitmap);
             }
         }
 

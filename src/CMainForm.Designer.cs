@@ -48,7 +48,7 @@ namespace 休憩タイマー
             // 
             // T_Main
             // 
-            this.T_Main.Tick += new System.EventHandler(this.T_Main1M_Tick);
+            this.T_Main.Tick += new System.EventHandler(this.T_Main_Tick);
             // 
             // L_Timer
             // 

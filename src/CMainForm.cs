@@ -325,7 +325,7 @@ namespace 休憩タイマー
         }
 
 
-        private void T_Main1M_Tick(object sender, EventArgs e)
+        private void T_Main_Tick(object sender, EventArgs e)
         {
             if (ViewTimer > 0)
             {

@@ -1,7 +1,6 @@
 using System.IO;
 using System.Xml;
 using System.Xml.Serialization;
-using 休憩タイマー;
 using DllShare;
 
 namespace 休憩タイマー
